@@ -13,4 +13,13 @@ public class buttonjump : MonoBehaviour {
 	}
 	public AudioClip sautperso; 
 
+	//le perso touche le sol tant que sa collision dure
+	void OnCollisionEnter2D(Collision2D coll) {
+		moveperso.ToucheSol = true;
+	}
+
+	void OnCollisionExit2D(Collision2D coll) {
+		moveperso.ToucheSol = false;
+	}
+
 }

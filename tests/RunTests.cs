@@ -324,6 +324,25 @@ public class RunTests : Banc
 	}
 
 	[Fact]
+	public void JumpHappensOnlyWhileTouchingTheGround()
+	{
+		var corps = Hote.Objet<Rigidbody2D>("perso");
+		var son = corps.gameObject.AddComponent<AudioSource>();
+		var saut = corps.gameObject.AddComponent<buttonjump>();
+		saut.sautperso = new AudioClip();
+		var sol = Hote.Point("sol");
+		Touche(saut, sol);
+		saut.saut();
+		Assert.Equal(24, corps.velocity.y, 3);
+		Assert.Same(saut.sautperso, son.played.Single());
+
+		Envoie(saut, "OnCollisionExit2D", new Collision2D(sol));
+		saut.saut();
+		Assert.Equal(24, corps.velocity.y, 3);
+		Assert.Single(son.played);
+	}
+
+	[Fact]
 	public void OneOfTwoDecorsIsShownTheSecondAboutOneTimeInFour()
 	{
 		Random.InitState(7);
