@@ -25,6 +25,10 @@ public static class Hote
 			objet.SendMessage("Update");
 	}
 
+	// The scripts of the objects that Instantiate made, leaving out their templates.
+	public static T[] Clones<T>() where T : Component =>
+		Object.FindObjectsOfType<T>().Where(script => script.gameObject.name.EndsWith("(Clone)")).ToArray();
+
 	public static GameObject Point(string nom, float x = 0, float y = 0)
 	{
 		var objet = new GameObject(nom);
@@ -85,7 +89,7 @@ public static class Hote
 			Input.touches = image % 60 == 1 ? new[] { new Touch { phase = TouchPhase.Began } } : new Touch[0];
 			if (image == secondes * 30)
 			{
-				var piece = Object.FindObjectsOfType<destroy_point>().First(p => p.gameObject.name.EndsWith("(Clone)"));
+				var piece = Clones<destroy_point>().First();
 				piece.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(perso.gameObject));
 			}
 			Hote.Image();
@@ -93,11 +97,11 @@ public static class Hote
 				Console.WriteLine("{0,3} s  score {1,3}  vitesses {2:0.000} {3:0.000} {4:0.000}  gravite {5,2}  pics {6}  pieces {7}  Moneyscore {8}",
 					image / 60, score.Text.text, movescript.speed, vitessepic.vitesse, movescriptreverse.speed, perso.gravityScale,
 					Object.FindObjectsOfType<vitessepic>().Count(v => v.enabled),
-					Object.FindObjectsOfType<destroy_point>().Count(p => p.gameObject.name.EndsWith("(Clone)")),
+					Clones<destroy_point>().Length,
 					PlayerPrefs.GetInt("Moneyscore"));
 		}
 
-		var dernierPic = Object.FindObjectsOfType<pic>().Last(p => p.gameObject.name.EndsWith("(Clone)"));
+		var dernierPic = Clones<pic>().Last();
 		dernierPic.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(perso.gameObject));
 		Console.WriteLine("Score_last_game {0}  TimeScore {1}  fin de partie affichee {2}  niveau charge \"{3}\"",
 			PlayerPrefs.GetInt("Score_last_game"), PlayerPrefs.GetInt("TimeScore"), fin.activeSelf, Application.loadedLevelName);

@@ -2,15 +2,11 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
-using Object = UnityEngine.Object;
 
 // Jobs 4 to 7 and 11 to 14: the run, its spikes, score and coins, the timed level and the controls.
 public class RunTests : Banc
 {
 	static readonly Touch[] Debut = { new Touch { phase = TouchPhase.Began } };
-
-	static T[] Clones<T>() where T : Component =>
-		Object.FindObjectsOfType<T>().Where(script => script.gameObject.name.EndsWith("(Clone)")).ToArray();
 
 	[Fact]
 	public void TouchFlipsGravityOnceAndSpeedsUpTheRun()
@@ -67,7 +63,7 @@ public class RunTests : Banc
 		Hote.Pics(score, Inactif("fin"));
 		for (var image = 0; image < 600; image++)
 			Hote.Image();
-		var pics = Clones<vitessepic>().Where(pic => pic.enabled).Select(pic => pic.transform.position).ToArray();
+		var pics = Hote.Clones<vitessepic>().Where(pic => pic.enabled).Select(pic => pic.transform.position).ToArray();
 		Assert.Contains(pics, position => position.y == -4.18f && position.x < 16.2f);
 		Assert.Contains(pics, position => position.y == 3.981f && position.x < 16.2f);
 	}
@@ -216,11 +212,11 @@ public class RunTests : Banc
 	{
 		Hote.Objet<create_random>("pieces").objet = Hote.Objet<destroy_point>("piece", 100).gameObject;
 		Hote.Image();
-		Assert.Equal(new Vector3(38.3f, -4.04f, 0), Clones<destroy_point>().Single().transform.position);
+		Assert.Equal(new Vector3(38.3f, -4.04f, 0), Hote.Clones<destroy_point>().Single().transform.position);
 		Hote.Image(4.9f);
-		Assert.Single(Clones<destroy_point>());
+		Assert.Single(Hote.Clones<destroy_point>());
 		Hote.Image(0.1f);
-		Assert.Equal(2, Clones<destroy_point>().Length);
+		Assert.Equal(2, Hote.Clones<destroy_point>().Length);
 
 		var vaisselle = Hote.Objet<spawn_vaisselle>("vaisselle");
 		vaisselle.objet = Hote.Objet<vitesse_lave>("fourchette", 100).gameObject;
