@@ -51,7 +51,7 @@ public class create_random_pic : MonoBehaviour {
 		//Commence 1.0f : 1.6f + 0.1f toute les 25point(0.1f)(pour le f >100= +0.05f)
 		if (compteur.compte > 0 && compteur.compte <= 25) {
 			// Each 25 points shortens the delay range. For example, at 60 points spikes come every
-			// 0.75 to 1.3 seconds. A score outside every tier keeps the range last set.
+			// 0.75 to 1.3 seconds. A score of 0 keeps the range set in Start.
 			MinInterval = 1.0f;
 			MaxInterval = 1.6f;
 		}else if (compteur.compte > 25 && compteur.compte <= 50) {
@@ -69,6 +69,9 @@ public class create_random_pic : MonoBehaviour {
 		}else if (compteur.compte > 125 && compteur.compte <= 150) {
 			MinInterval = 0.40f;
 			MaxInterval = 0.8f;
+		}else if (compteur.compte > 150 && compteur.compte <= 175) {
+			MinInterval = 0.35f;
+			MaxInterval = 0.7f;
 		}else if (compteur.compte > 175 && compteur.compte <= 200) {
 			MinInterval = 0.3f;
 			MaxInterval = 0.6f;

@@ -82,6 +82,7 @@ public class RunTests : Banc
 	[InlineData(90, 0.6f, 1.1f)]
 	[InlineData(110, 0.5f, 0.9f)]
 	[InlineData(140, 0.4f, 0.8f)]
+	[InlineData(160, 0.35f, 0.7f)]
 	[InlineData(190, 0.3f, 0.6f)]
 	[InlineData(250, 0.2f, 0.5f)]
 	public void SpikeDelayRangeShrinksEachTier(float score, float min, float max)
