@@ -30,56 +30,44 @@ public class deplacement : MonoBehaviour
         if (position == 0)
         {
             desactive ();
-            float num = -3.58f;
             Vector3 position = ID_0.transform.position;
-            float y;
-            position.y = y = num;
-            Vector3 vector = ID_0.transform.position = position;
+            position.y = -3.58f;
+            ID_0.transform.position = position;
         }
         else if (position == 1)
         {
             desactive ();
-            float num = -3.58f;
             Vector3 position = ID_1.transform.position;
-            float y;
-            position.y = y = num;
-            Vector3 vector = ID_1.transform.position = position;
+            position.y = -3.58f;
+            ID_1.transform.position = position;
         }
         else if (position == 2)
         {
             desactive ();
-            float num = -3.58f;
             Vector3 position = ID_2.transform.position;
-            float y;
-            position.y = y = num;
-            Vector3 vector = ID_2.transform.position = position;
+            position.y = -3.58f;
+            ID_2.transform.position = position;
         }
         else if (position == 3)
         {
             desactive ();
-            float num = -3.58f;
             Vector3 position = ID_3.transform.position;
-            float y;
-            position.y = y = num;
-            Vector3 vector = ID_3.transform.position = position;
+            position.y = -3.58f;
+            ID_3.transform.position = position;
         }
         else if (position == 4)
         {
             desactive ();
-            float num = -3.58f;
             Vector3 position = ID_4.transform.position;
-            float y;
-            position.y = y = num;
-            Vector3 vector = ID_4.transform.position = position;
+            position.y = -3.58f;
+            ID_4.transform.position = position;
         }
         else if (position == 5)
         {
             desactive ();
-            float num = -3.58f;
             Vector3 position = ID_5.transform.position;
-            float y;
-            position.y = y = num;
-            Vector3 vector = ID_5.transform.position = position;
+            position.y = -3.58f;
+            ID_5.transform.position = position;
         }
     }
 
@@ -98,35 +86,23 @@ public class deplacement : MonoBehaviour
     /// </summary>
     public virtual void desactive()
     {
-        int num = 8;
         Vector3 position = ID_0.transform.position;
-        float y;
-        position.y = y = (float)num;
-        Vector3 vector = ID_0.transform.position = position;
-        int num2 = 8;
+        position.y = 8;
+        ID_0.transform.position = position;
         Vector3 position2 = ID_1.transform.position;
-        float y2;
-        position2.y = y2 = (float)num2;
-        Vector3 vector2 = ID_1.transform.position = position2;
-        int num3 = 8;
+        position2.y = 8;
+        ID_1.transform.position = position2;
         Vector3 position3 = ID_2.transform.position;
-        float y3;
-        position3.y = y3 = (float)num3;
-        Vector3 vector3 = ID_2.transform.position = position3;
-        int num4 = 8;
+        position3.y = 8;
+        ID_2.transform.position = position3;
         Vector3 position4 = ID_3.transform.position;
-        float y4;
-        position4.y = y4 = (float)num4;
-        Vector3 vector4 = ID_3.transform.position = position4;
-        int num5 = 8;
+        position4.y = 8;
+        ID_3.transform.position = position4;
         Vector3 position5 = ID_4.transform.position;
-        float y5;
-        position5.y = y5 = (float)num5;
-        Vector3 vector5 = ID_4.transform.position = position5;
-        int num6 = 8;
+        position5.y = 8;
+        ID_4.transform.position = position5;
         Vector3 position6 = ID_5.transform.position;
-        float y6;
-        position6.y = y6 = (float)num6;
-        Vector3 vector6 = ID_5.transform.position = position6;
+        position6.y = 8;
+        ID_5.transform.position = position6;
     }
 }
