@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1, 2, 3, 8, 9 and 10: the menus, the pause and the skin shop.
+// The menus, the pause and the skin shop.
 public class MenuTests : Banc
 {
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 4 to 7 and 11 to 14: the run, its spikes, score and coins, the timed level and the controls.
+// The run, its spikes, score and coins, the timed level and the controls.
 public class RunTests : Banc
 {
 	static readonly Touch[] Debut = { new Touch { phase = TouchPhase.Began } };
