@@ -18,7 +18,7 @@ public class seau : MonoBehaviour {
 		if (coll.gameObject.tag == "perso") {
 
 			//add time to timer
-			Timer.decompte = nombreSeconde + Timer.decompte;;	
+			Timer.decompte = nombreSeconde + Timer.decompte;	
 			Destroy (gameObject);
 			
 		}
